@@ -565,7 +565,7 @@ namespace UserModule_PELRIREL
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( LOCOMMAND  !=  "-1" ))  ) ) 
                 {
                 __context__.SourceCodeLine = 1500;
-                GITHUMBSDOWN = (int) ( Functions.Atoi( LOCOMMAND ) ) ; 
+                GITHUMBSDOWN = (ushort) ( Functions.Atoi( LOCOMMAND ) ) ; 
                 __context__.SourceCodeLine = 1501;
                 THUMBSDOWN_ENABLED_FB  .Value = (ushort) ( (GITHUMBSDOWN + 1 + (3 * Functions.BoolToInt( GSNOWPLAYINGSOURCE == "LastFM" ) + 6 * Functions.BoolToInt( GSNOWPLAYINGSOURCE == "Rhapsody" ) )) ) ; 
                 }
@@ -573,7 +573,7 @@ namespace UserModule_PELRIREL
             else 
                 {
                 __context__.SourceCodeLine = 1505;
-                GITHUMBSDOWN = (int) ( Functions.ToInteger( -( 1 ) ) ) ; 
+                GITHUMBSDOWN = (ushort) ( Functions.ToInteger( -( 1 ) ) ) ; 
                 __context__.SourceCodeLine = 1506;
                 THUMBSDOWN_ENABLED_FB  .Value = (ushort) ( 0 ) ; 
                 }
@@ -586,7 +586,7 @@ namespace UserModule_PELRIREL
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( LOCOMMAND  !=  "-1" ))  ) ) 
                 {
                 __context__.SourceCodeLine = 1514;
-                GITHUMBSUP = (int) ( Functions.Atoi( LOCOMMAND ) ) ; 
+                GITHUMBSUP = (ushort) ( Functions.Atoi( LOCOMMAND ) ) ; 
                 __context__.SourceCodeLine = 1515;
                 THUMBSUP_ENABLED_FB  .Value = (ushort) ( (GITHUMBSUP + 1 + (3 * Functions.BoolToInt( GSNOWPLAYINGSOURCE == "LastFM" ) + 6 * Functions.BoolToInt( GSNOWPLAYINGSOURCE == "Rhapsody" ) )) ) ; 
                 }
@@ -594,7 +594,7 @@ namespace UserModule_PELRIREL
             else 
                 {
                 __context__.SourceCodeLine = 1519;
-                GITHUMBSUP = (int) ( Functions.ToInteger( -( 1 ) ) ) ; 
+                GITHUMBSUP = (ushort) ( Functions.ToInteger( -( 1 ) ) ) ; 
                 __context__.SourceCodeLine = 1520;
                 THUMBSUP_ENABLED_FB  .Value = (ushort) ( 0 ) ; 
                 }
@@ -604,7 +604,7 @@ namespace UserModule_PELRIREL
             else if ( Functions.TestForTrue  ( ( 1) == ( Functions.BoolToInt (LOPROPERTY  ==  "TotalTracks" ) )  ) ) 
             { 
             __context__.SourceCodeLine = 1526;
-            GITOTALTRACKS = (int) ( Functions.Atoi( LOCOMMAND ) ) ; 
+            GITOTALTRACKS = (ushort) ( Functions.Atoi( LOCOMMAND ) ) ; 
             __context__.SourceCodeLine = 1527;
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( GBJUMP == 1 ))  ) ) 
                 {

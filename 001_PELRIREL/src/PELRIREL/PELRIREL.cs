@@ -146,7 +146,7 @@ namespace UserModule_PELRIREL
             __context__.SourceCodeLine = 1940;
             SPLAY  .UpdateValue ( "Play" + TYPE + " " + ITEM  ) ; 
             __context__.SourceCodeLine = 1942;
-            if ( Functions.TestForTrue ( Functions.BoolToInt(Functions.TestForTrue( Functions.BoolToInt(Functions.TestForTrue( Functions.BoolToInt(Functions.TestForTrue( Functions.BoolToInt(Functions.TestForTrue( Functions.BoolToInt( JUMPTO == 1 )) && Functions.TestForTrue( Functions.BoolToInt( ITOTALTRACKS > 0 )))) && Functions.TestForTrue( Functions.BoolToInt( GIBROWSINGMEDIA == 1 ))))) && Functions.TestForTrue( Functions.BoolToInt( CURRENT_MEDIA_TYPE  .Value == 1 ))))) ) 
+            if ( Functions.TestForTrue ( Functions.BoolToInt(Functions.TestForTrue( Functions.TestForTrue(Functions.BoolToInt(Functions.TestForTrue( Functions.BoolToInt(Functions.TestForTrue( Functions.BoolToInt(Functions.TestForTrue( Functions.BoolToInt( JUMPTO == 1 )) && Functions.TestForTrue( Functions.BoolToInt( ITOTALTRACKS > 0 )))) && Functions.TestForTrue( Functions.BoolToInt( GIBROWSINGMEDIA == 1 )))))) && Functions.TestForTrue( Functions.BoolToInt( CURRENT_MEDIA_TYPE  .Value == 1 ))))) ) 
                 { 
                 __context__.SourceCodeLine = 1944;
                 SPLAY  .UpdateValue ( SPLAY + " True"  ) ; 

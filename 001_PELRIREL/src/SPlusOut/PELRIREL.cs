@@ -52,7 +52,7 @@ namespace UserModule_PELRIREL
         { 
         
         __context__.SourceCodeLine = 1126;
-        if ( Functions.TestForTrue  ( ( Functions.BoolToInt (1 == Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( BOOL__DOLLAR__  == "True" ))) || Functions.TestForTrue( Functions.BoolToInt( BOOL__DOLLAR__  == "T" )))) || Functions.TestForTrue( Functions.BoolToInt( BOOL__DOLLAR__  == "t" )))) || Functions.TestForTrue( Functions.BoolToInt( BOOL__DOLLAR__  == "1" )))))  ) )  )) 
+        if ( Functions.TestForTrue  ( ( Functions.BoolToInt (1 == Functions.BoolToInt( (Functions.TestForTrue(Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( BOOL__DOLLAR__  == "True" ))) || Functions.TestForTrue( Functions.BoolToInt( BOOL__DOLLAR__  == "T" )))) || Functions.TestForTrue( Functions.BoolToInt( BOOL__DOLLAR__  == "t" ))))) || Functions.TestForTrue( Functions.BoolToInt( BOOL__DOLLAR__  == "1" )))))  ) )  )) 
             { 
             __context__.SourceCodeLine = 1128;
             return (ushort)( (ushort) ( 1 ) )  ; 

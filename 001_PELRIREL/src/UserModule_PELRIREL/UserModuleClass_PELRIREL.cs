@@ -473,7 +473,7 @@ namespace UserModule_PELRIREL
                 
                 
                 __context__.SourceCodeLine = 2933;
-                PLAYITEM (  __context__ , GSLISTTYPE, GSGUID[ 0 ], (ushort)( 1 )) ; 
+                PLAYITEM (  __context__ , GSLISTTYPE, GSGUID[ 0 ], (ushort)( 0 )) ; 
                 
             }
             catch (Exception e) { ObjectCatchHandler(e); }
@@ -490,7 +490,7 @@ namespace UserModule_PELRIREL
                 
                 
                 __context__.SourceCodeLine = 2938;
-                PLAYITEM (  __context__ , GSLISTTYPE, GSGUID[ 0 ], (ushort)( 0 )) ; 
+                PLAYITEM (  __context__ , GSLISTTYPE, GSGUID[ 0 ], (ushort)( 1 )) ; 
                 
             }
             catch (Exception e) { ObjectCatchHandler(e); }
@@ -507,7 +507,7 @@ namespace UserModule_PELRIREL
                 
                 
                 __context__.SourceCodeLine = 2943;
-                if ( Functions.TestForTrue  ( (Functions.BoolToInt (THUMBSUP_ENABLED_FB  .Value > 0))  ) ) 
+                if ( Functions.TestForTrue  ( (Functions.BoolToInt (THUMBSDOWN_ENABLED_FB  .Value > 0))  ) ) 
                     { __context__.SourceCodeLine = 2943;
                     DOCOMMAND (  __context__ , "ThumbsDown") ;}
                 
@@ -526,7 +526,7 @@ namespace UserModule_PELRIREL
                 
                 
                 __context__.SourceCodeLine = 2948;
-                if ( Functions.TestForTrue  ( (Functions.BoolToInt (THUMBSDOWN_ENABLED_FB  .Value > 0))  ) ) 
+                if ( Functions.TestForTrue  ( (Functions.BoolToInt (THUMBSUP_ENABLED_FB  .Value > 0))  ) ) 
                     { __context__.SourceCodeLine = 2948;
                     DOCOMMAND (  __context__ , "ThumbsUp") ;}
                 
@@ -562,7 +562,7 @@ namespace UserModule_PELRIREL
                 
                 
                 __context__.SourceCodeLine = 2960;
-                BROWSELIST (  __context__ , GSBROWSE, (ushort)( GILISTCOUNT - GIPAGINGVALUE + 1 ), (ushort)( GIPAGINGVALUE ), (ushort)( 1 )) ; 
+                BROWSELIST (  __context__ , GSBROWSE, (ushort)( Functions.Max( GILISTCOUNT - GIPAGINGVALUE + 1, 1 ) ), (ushort)( GIPAGINGVALUE ), (ushort)( 1 )) ; 
                 
             }
             catch (Exception e) { ObjectCatchHandler(e); }

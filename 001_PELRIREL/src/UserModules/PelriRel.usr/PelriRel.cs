@@ -49,7 +49,7 @@ namespace UserModule_PELRIREL
             GBFETCHINGLIST = (ushort) ( 1 ) ; 
             GILISTINDEX = (ushort) ( 0 ) ; 
             GILISTSTARTPOS = (ushort) ( GETLISTSTART( __context__ , IN__DOLLAR__ ) ) ; 
-            ALPHA_ENABLED_FB  .Value = (int) ( GETALPHAENABLE( __context__ , IN__DOLLAR__ ) ) ; 
+            ALPHA_ENABLED_FB  .Value = (ushort) ( GETALPHAENABLE( __context__ , IN__DOLLAR__ ) ) ; 
              
                 { 
                 int __SPLS_TMPVAR__SWTCH_1__ = ((int)1);
@@ -310,7 +310,7 @@ namespace UserModule_PELRIREL
                             } 
                         
                         else 
-                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.TestForTrue  ( ( Functions.BoolToInt( LCHARASC != 65535 ))  )  ) && Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Length( LFIELD ) < 1024 ))  )  ))  ) 
+                            if ( Functions.TestForTrue  ( ( Functions.TestForTrue(Functions.BoolToInt( Functions.TestForTrue  ( ( Functions.BoolToInt( LCHARASC != 65535 ))  )  )) && Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Length( LFIELD ) < 1024 ))  )  ))  ) 
                                 { 
                                 LFIELD  .UpdateValue ( LFIELD + Functions.Chr( (int)LCHARASC )  ) ; 
                                 LESCAPED = (ushort) ( 0 ) ; 
