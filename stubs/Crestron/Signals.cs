@@ -13,8 +13,8 @@ namespace Crestron.Logos.SplusObjects
         public CrestronString(int capacity, SplusObject owner) { Capacity = capacity; Owner = owner; }
         public CrestronString(CrestronStringEncoding encoding, int capacity, SplusObject owner) : this(capacity, owner) { }
 
-        public int Capacity { get; }
-        public SplusObject Owner { get; }
+        internal int Capacity { get; }
+        internal SplusObject Owner { get; }
 
         public void UpdateValue(CrestronString value) { Set(value.text); }
 
