@@ -135,11 +135,12 @@ namespace Crestron.Logos.SplusObjects
         }
     }
 
-    public class DigitalOutput
+    /// <summary>A digital or analog output: the host hears of each change of its value.</summary>
+    public class ValueOutput
     {
         readonly SplusObject owner;
         ushort value;
-        public DigitalOutput(uint index, SplusObject owner) { this.owner = owner; }
+        protected ValueOutput(SplusObject owner) { this.owner = owner; }
 
         public ushort Value
         {
@@ -152,21 +153,14 @@ namespace Crestron.Logos.SplusObjects
         }
     }
 
-    public class AnalogOutput
+    public class DigitalOutput : ValueOutput
     {
-        readonly SplusObject owner;
-        ushort value;
-        public AnalogOutput(uint index, SplusObject owner) { this.owner = owner; }
+        public DigitalOutput(uint index, SplusObject owner) : base(owner) { }
+    }
 
-        public ushort Value
-        {
-            get { return value; }
-            set
-            {
-                lock (this) { if (this.value == value) return; this.value = value; }
-                owner.Notify(this, value);
-            }
-        }
+    public class AnalogOutput : ValueOutput
+    {
+        public AnalogOutput(uint index, SplusObject owner) : base(owner) { }
     }
 
     public class StringOutput : CrestronString

@@ -32,7 +32,6 @@ namespace Crestron.Logos.SplusObjects
         internal Wait(SplusObject owner, string name) { Owner = owner; Name = name; }
         internal SplusObject Owner { get; }
         internal string Name { get; }
-        internal bool Cancelled;
         public void RemoveFromList() { Owner.RemoveWait(this); }
     }
 
@@ -60,7 +59,7 @@ namespace Crestron.Logos.SplusObjects
         readonly ManualResetEventSlim mainStarted = new ManualResetEventSlim();
         readonly Dictionary<string, Wait> waits = new Dictionary<string, Wait>();
         internal readonly object Sync = new object();
-        internal readonly List<(CrestronString Buffer, string Delimiter)> Gatherers = new List<(CrestronString, string)>();
+        readonly List<(CrestronString Buffer, string Delimiter)> Gatherers = new List<(CrestronString, string)>();
         int busy;
 
         protected Dictionary<uint, DigitalInput> m_DigitalInputList = new Dictionary<uint, DigitalInput>();
@@ -152,7 +151,7 @@ namespace Crestron.Logos.SplusObjects
             var timer = new Thread(() =>
             {
                 Thread.Sleep(time * 10);
-                lock (waits) if (wait.Cancelled) return;
+                lock (waits) if (!waits.TryGetValue(name, out var pending) || pending != wait) return;
                 Dispatch(() => callback(wait));
             });
             timer.IsBackground = true;
@@ -161,10 +160,7 @@ namespace Crestron.Logos.SplusObjects
 
         protected void CancelWait(string name)
         {
-            lock (waits)
-            {
-                if (waits.TryGetValue(name, out var wait)) { wait.Cancelled = true; waits.Remove(name); }
-            }
+            lock (waits) waits.Remove(name);
         }
 
         internal void RemoveWait(Wait wait)

@@ -91,10 +91,7 @@ namespace SimplHost
         }
 
         /// <summary>The last value reported for an output, or null.</summary>
-        public string Last(string name)
-        {
-            lock (outputs) return outputs.LastOrDefault(o => o.Key == name).Value;
-        }
+        public string Last(string name) { return All(name).LastOrDefault(); }
 
         /// <summary>The values reported for an output, in order.</summary>
         public List<string> All(string name)
@@ -132,7 +129,7 @@ namespace SimplHost
         void AddSignal(string name, object signal)
         {
             if (signal is DigitalInput || signal is AnalogInput || signal is StringInput) inputs[name] = signal;
-            else if (signal is DigitalOutput || signal is AnalogOutput || signal is StringOutput) outputNames[signal] = name;
+            else if (signal is ValueOutput || signal is StringOutput) outputNames[signal] = name;
         }
 
         static string Unescape(string text)
