@@ -105,9 +105,7 @@ namespace Crestron.Logos.SplusLibrary
         public static void Pulse(int time, DigitalOutput output)
         {
             output.Value = 1;
-            var reset = new Thread(() => { Thread.Sleep(time * 10); output.Value = 0; });
-            reset.IsBackground = true;
-            reset.Start();
+            SplusObject.Current.Dispatch(() => { Thread.Sleep(time * 10); output.Value = 0; });
         }
 
         public static int GetTicks() { return (int)(clock.ElapsedMilliseconds / 10); }
