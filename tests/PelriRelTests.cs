@@ -116,7 +116,7 @@ public class PelriRelTests
     public void P5_Control()
     {
         var client = Connected("SEEK_DELTA=10");
-        Assert.Equal(new[] { "Pause", "SetVolume 55" }, Sent(client, "COMMAND$ Pause", "DIRECT_VOLUME 55"));
+        Assert.Equal(new[] { "Pause", "SetVolume 55", "SetVolume 100" }, Sent(client, "COMMAND$ Pause", "DIRECT_VOLUME 55", "DIRECT_VOLUME 100"));
         client.Type(Server("StateChanged Main SeekAvailable=True", "StateChanged Main TrackDuration=245",
             "StateChanged Main TrackTime=61", "StateChanged Main ThumbsUp=0", "StateChanged Main ThumbsDown=0"));
         var seeks = Sent(client, "SEEK_FORWARD 1", "SEEK_FORWARD 0");
@@ -177,8 +177,10 @@ public class PelriRelTests
     {
         var client = WithAlbums();
         Assert.Equal(new[] { "SetMusicFilter Clear", "PushMusicFilter Album=a1", "BrowseTitles 1 8" }, Sent(client, "TITLE_SELECT[1]"));
-        client.Type(Server("BeginTitles Total=1 Start=1", "  Title {t1} \"Come Together\" 00:04:20 \"\" \"The Beatles\" \"\"", "EndTitles NoMore"));
+        client.Type(Server("BeginTitles Total=2 Start=1", "  Title {t1} \"Come Together\" 00:04:20 \"\" \"The Beatles\" \"\"",
+            "  Title {t2} \"Medley\" 01:04:20 \"\" \"The Beatles\" \"\"", "EndTitles NoMore"));
         Assert.Equal("The Beatles  4:20", client.Last("LISTSUBTEXT$[1]"));
+        Assert.Equal("The Beatles  1:04:20", client.Last("LISTSUBTEXT$[2]"));
         Assert.Equal(new[] { "PlayTitle t1" }, Sent(client, "TITLE_PLAYNOW[1]"));
         Assert.Equal(new[] { "PlayTitle t1" }, Sent(client, "TITLE_ADDTOPLAYLIST[1]"));
         Assert.Equal("Come Together added to the queue.", client.Last("MESSAGETEXT$"));

@@ -209,7 +209,7 @@ namespace UserModule_PELRIREL
     private object DIRECT_VOLUME_OnChange_16 ( object __EventInfo__ )
         {
             CrestronString STEMP;
-            STEMP  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 12, this );
+            STEMP  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 15, this );
             
             SignalEventArgs __args__ = (SignalEventArgs)__EventInfo__;
             try

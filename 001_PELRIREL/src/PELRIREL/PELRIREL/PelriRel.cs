@@ -96,7 +96,7 @@ namespace UserModule_PELRIREL
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Left( DURATION__DOLLAR__ , (int)( 1) ) == "0" ) )  ) )
                             { 
                             __context__.SourceCodeLine = 901;
-                            DURATION__DOLLAR__  .UpdateValue ( Functions.Mid ( DURATION__DOLLAR__ ,  (int) ( 2 ) ,  (int) ( 4 ) )  ) ; 
+                            DURATION__DOLLAR__  .UpdateValue ( Functions.Mid ( DURATION__DOLLAR__ ,  (int) ( 2 ) ,  (int) ( 7 ) )  ) ; 
                             }
                         
                         }
