@@ -1,7 +1,4 @@
-using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
-using Crestron.SimplSharp;
-using UserModule_PELRIREL;
 
 namespace UserModule_PELRIREL
 {

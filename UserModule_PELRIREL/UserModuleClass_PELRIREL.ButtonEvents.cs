@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using Crestron;
 using Crestron.Logos.SplusObjects;
 using Crestron.Logos.SplusLibrary;
 

@@ -1,5 +1,4 @@
 using Crestron.Logos.SplusObjects;
-using Crestron.Logos.SplusLibrary;
 
 namespace UserModule_PELRIREL
 {

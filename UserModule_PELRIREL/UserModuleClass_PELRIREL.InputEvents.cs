@@ -1,7 +1,6 @@
 namespace UserModule_PELRIREL
 {
     using System;
-    using System.Collections.Generic;
     using Crestron.Logos.SplusLibrary;
     using Crestron.Logos.SplusObjects;
 

@@ -1,6 +1,5 @@
 using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
-using Crestron;
 
 namespace UserModule_PELRIREL
 {

@@ -1,13 +1,5 @@
-using System;
-using System.Collections.Generic;
-using Crestron.SimplSharp;
-using Crestron.SimplSharpPro;
 using Crestron.Logos.SplusObjects;
 using Crestron.Logos.SplusLibrary;
-using SplusLibraryDataTypeMismatchExceptionNamespace;
-using SplusLibraryOutOfRangeExceptionNamespace;
-using SplusLibraryNullValueExceptionNamespace;
-using SplusLibraryCrestronStringCharsetExceptionNamespace;
 namespace UserModule_PELRIREL
 {
     public partial class UserModuleClass_PELRIREL : SplusObject

@@ -1,6 +1,5 @@
 using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
-using UserModule_PELRIREL;
 
 namespace UserModule_PELRIREL
 {

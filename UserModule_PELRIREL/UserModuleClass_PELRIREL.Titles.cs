@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using System.Collections;
-using Crestron;
 using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
 
