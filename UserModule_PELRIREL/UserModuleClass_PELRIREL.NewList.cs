@@ -16,8 +16,8 @@ namespace UserModule_PELRIREL
             LOCAL__DOLLAR__  = new CrestronString( 128, this );
             
             
-            LOCAL__DOLLAR__  .UpdateValue ( Functions.Mid (  (string) ( IN__DOLLAR__ ), (int)( 6 ), (int)( 128 ) )  ) ; 
-            GSBROWSE  .UpdateValue ( Functions.Left (  (string) ( LOCAL__DOLLAR__ ), (int)( (Functions.Find( "Total" , LOCAL__DOLLAR__ ) - 2) ) )  ) ; 
+            LOCAL__DOLLAR__  .UpdateValue ( Functions.Mid ( IN__DOLLAR__ , (int)( 6 ), (int)( 128 ) )  ) ; 
+            GSBROWSE  .UpdateValue ( Functions.Left ( LOCAL__DOLLAR__ , (int)( (Functions.Find( "Total" , LOCAL__DOLLAR__ ) - 2) ) )  ) ; 
             
             
             LTEMP = (ushort) ( Functions.Find( "Caption=" , IN__DOLLAR__ ) ) ; 
@@ -28,7 +28,7 @@ namespace UserModule_PELRIREL
                 if  ( Functions.TestForTrue  ( ( Functions.BoolToInt( DEBUG  .Value == 1 ))  ) ) 
                     Print( "Caption found" ) ;
                 LTEMP = (ushort) ( (LTEMP + 9) ) ; 
-                GSFILTERSDESC  .UpdateValue ( Functions.Mid (  (string) ( IN__DOLLAR__ ), (int)( LTEMP ), (int)( (LPOS - LTEMP) ) )  ) ; 
+                GSFILTERSDESC  .UpdateValue ( Functions.Mid ( IN__DOLLAR__ , (int)( LTEMP ), (int)( (LPOS - LTEMP) ) )  ) ; 
                 } 
             
             if  ( Functions.TestForTrue  ( ( Functions.BoolToInt( DEBUG  .Value == 1 ))  ) ) 
