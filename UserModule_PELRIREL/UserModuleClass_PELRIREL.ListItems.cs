@@ -28,8 +28,8 @@ namespace UserModule_PELRIREL
             PARAMETERS__DOLLAR__  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255, this );
             TYPE__DOLLAR__  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 128, this );
             GENRE__DOLLAR__  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 3, this );
-            CrestronString MEIDA__DOLLAR__;
-            MEIDA__DOLLAR__  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 128, this );
+            CrestronString MEDIA__DOLLAR__;
+            MEDIA__DOLLAR__  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 128, this );
             CrestronString ARTURL__DOLLAR__;
             ARTURL__DOLLAR__  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 512, this );
             
@@ -196,7 +196,7 @@ namespace UserModule_PELRIREL
                                 __context__.SourceCodeLine = 954;
                                 GSLISTACTIONS [ GILISTINDEX]  .UpdateValue ( GETFIELD (  __context__ , IN__DOLLAR__ )  ) ; 
                                 __context__.SourceCodeLine = 955;
-                                MEIDA__DOLLAR__  .UpdateValue ( GETFIELD (  __context__ , IN__DOLLAR__ )  ) ; 
+                                MEDIA__DOLLAR__  .UpdateValue ( GETFIELD (  __context__ , IN__DOLLAR__ )  ) ; 
                                 __context__.SourceCodeLine = 957;
                                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( GENRE__DOLLAR__ == "6" ) )  ) ) 
                                     {
@@ -211,10 +211,10 @@ namespace UserModule_PELRIREL
                                     }
                                 
                                 __context__.SourceCodeLine = 958;
-                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MEIDA__DOLLAR__ != "" ) )  ) ) 
+                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MEDIA__DOLLAR__ != "" ) )  ) ) 
                                     {
                                     __context__.SourceCodeLine = 958;
-                                    GSACTIONS [ GILISTINDEX]  .UpdateValue ( MEIDA__DOLLAR__  ) ; 
+                                    GSACTIONS [ GILISTINDEX]  .UpdateValue ( MEDIA__DOLLAR__  ) ; 
                                     }
                                 
                                 }
