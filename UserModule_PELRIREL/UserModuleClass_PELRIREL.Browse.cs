@@ -5,8 +5,6 @@ namespace UserModule_PELRIREL
 {
     public partial class UserModuleClass_PELRIREL : SplusObject
     {
-        #region FUNCTIONS
-        
         void BROWSEFILTERS ( SplusExecutionContext __context__, CrestronString MEDIA__DOLLAR__ ) 
             { 
             
@@ -346,7 +344,6 @@ namespace UserModule_PELRIREL
             }
             
         
-        #endregion
         
         
     }

@@ -6,8 +6,6 @@ namespace UserModule_PELRIREL
 {
     public partial class UserModuleClass_PELRIREL : SplusObject
     {
-        #region Events
-
         private object FROM_IP_CLIENT_STATUS_OnChange_36(object __EventInfo__)
         {
             SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
@@ -218,6 +216,5 @@ namespace UserModule_PELRIREL
             return __obj__; 
             }
 
-        #endregion            
     }
 }
