@@ -42,7 +42,7 @@ namespace UserModule_TP_GENERIC_SCROLLER
             for ( I  = 1; I  <= __FN_FOREND_VAL__1; I++ ) 
                 { 
                 __context__.SourceCodeLine = 76;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ((((SCROLLINDEX - 1) * SCROLLPAGESIZE  . UshortValue) + I) <= SCROLLMAX))  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (SCROLLINDEX > 0 && (((SCROLLINDEX - 1) * SCROLLPAGESIZE  . UshortValue) + I) <= SCROLLMAX))  ) ) 
                     { 
                     __context__.SourceCodeLine = 78;
                     ((Crestron.Logos.SplusObjects.CrestronString)SCROLLLIST__DOLLAR__[ (int)( I ) ]) .UpdateValue ( (Crestron.Logos.SplusObjects.CrestronString) ( SCROLLLISTITEM__DOLLAR__[ (int) ( ((SCROLLINDEX - 1) * SCROLLPAGESIZE  . UshortValue) + I ) ]  ) ) ; 

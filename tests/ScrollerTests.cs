@@ -35,6 +35,9 @@ public class ScrollerTests
     [Fact]
     public void C3_ActiveItem()
     {
+        var early = Drive.Start("scroller", "SCROLLLISTITEM$[1] One", "SCROLLLISTITEM$[2] Two", "SCROLLPAGESIZE 3", "SCROLLLISTACTIVEIN 1");
+        Assert.Equal("Two", early.Last("CURRENTSCROLLITEMSELECTED$"));
+        Assert.Equal(new[] { "", "" }, early.All("SCROLLLIST$[1]"));
         var scroller = Drive.Start("scroller", FiveItems).Type("SCROLLLISTACTIVEIN 1");
         Assert.Equal("Two", scroller.Last("CURRENTSCROLLITEMSELECTED$"));
         Assert.Equal("1", scroller.Last("SCROLLACTIVE[2]"));
