@@ -325,7 +325,7 @@ namespace UserModule_PELRIREL
                     __context__.SourceCodeLine = 2060;
                     ISTART = (ushort) ( (GILISTSTARTPOS - GIPAGINGVALUE) ) ; 
                     __context__.SourceCodeLine = 2061;
-                    if ( Functions.TestForTrue ( Functions.BoolToInt( ISTART < 1 ) ) ) 
+                    if ( Functions.TestForTrue ( Functions.BoolToInt( GILISTSTARTPOS - GIPAGINGVALUE < 1 ) ) ) 
                         {
                         __context__.SourceCodeLine = 2061;
                         ISTART = (ushort) ( 1 ) ; 

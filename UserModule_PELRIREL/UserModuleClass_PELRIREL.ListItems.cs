@@ -416,7 +416,8 @@ namespace UserModule_PELRIREL
                             __context__.SourceCodeLine = 1070;
                             TEMPTEXT2__DOLLAR__  .UpdateValue ( Functions.Left ( TEMPTEXT2__DOLLAR__ ,  (int) ( 600 ) )  ) ; 
                             __context__.SourceCodeLine = 1071;
-                            TEMPTEXT2__DOLLAR__  .UpdateValue ( Functions.Left ( TEMPTEXT2__DOLLAR__ , (int)( Functions.ReverseFind( ".", TEMPTEXT2__DOLLAR__ ) ) )  ) ; 
+                            if ( Functions.TestForTrue  ( Functions.ReverseFind( ".", TEMPTEXT2__DOLLAR__ ) ) ) 
+                                TEMPTEXT2__DOLLAR__  .UpdateValue ( Functions.Left ( TEMPTEXT2__DOLLAR__ , (int)( Functions.ReverseFind( ".", TEMPTEXT2__DOLLAR__ ) ) )  ) ; 
                             } 
                         
                         else 

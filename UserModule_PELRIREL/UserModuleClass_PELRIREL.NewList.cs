@@ -184,6 +184,9 @@ namespace UserModule_PELRIREL
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt( GSBROWSE  == "MovieChapters" ))  ) ) 
                     PAGEFLIP (  __context__ , (ushort)( 5 )) ; 
                     
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt( GSBROWSE  == "NowPlaying" ))  ) ) 
+                    CLEARTRANSPORT (  __context__  ) ; 
+                    
                 return ; 
                 } 
             
@@ -364,10 +367,10 @@ namespace UserModule_PELRIREL
             LTEMP  = new CrestronString( 128, this );
             
             
-            if ( Functions.TestForTrue  ( ( Functions.Find( "The " , IN__DOLLAR__ ))  ) ) 
+            if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Find( "The " , IN__DOLLAR__ ) == 1 ))  ) ) 
                 LTEMP  .UpdateValue ( Functions.Remove ( "The " , IN__DOLLAR__ , (int)( 1 ))  ) ; 
                 
-            else if  ( Functions.TestForTrue  ( ( Functions.Find( "A " , IN__DOLLAR__ ))  ) ) 
+            else if  ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Find( "A " , IN__DOLLAR__ ) == 1 ))  ) ) 
                 LTEMP  .UpdateValue ( Functions.Remove ( "A " , IN__DOLLAR__ )  ) ; 
                 
             LCHR = (ushort) ( Functions.GetC( IN__DOLLAR__ ) ) ; 

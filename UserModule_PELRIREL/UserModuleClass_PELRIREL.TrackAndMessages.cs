@@ -197,6 +197,8 @@ private void SHOWMESSAGEBOX (  SplusExecutionContext __context__, CrestronString
     ushort ENDVAL_1 = 0;
     
     
+    CancelWait ( "MESSAGEBOXDISPLAY" ) ; 
+    CancelWait ( "__SPLS_TMPVAR__WAITLABEL_2__" ) ; 
     __context__.SourceCodeLine = 1189;
     GSGUID  .UpdateValue ( GETFIELD (  __context__ , PARMS)  ) ; 
     __context__.SourceCodeLine = 1190;

@@ -143,6 +143,10 @@ public class PelriRelTests
         Assert.Equal("Abbey Road ", client.Last("LISTITEM$[1]"));
         Assert.Equal("The Beatles", client.Last("LISTSUBTEXT$[1]"));
         Assert.Equal("1", client.Last("NEXT_ENABLE"));
+        client.Type(Server("BeginAlbums Total=2 Start=1", "  Album {a2} \"Meet The Beatles (The Beatles)\"", "  Album {a3} \"Help!\"", "EndAlbums NoMore"));
+        Assert.Equal("77", client.Last("ALPHA_VAL_INIT"));
+        client.Type(Server("BeginAlbums Total=2 Start=1", "  Album {a4} \"The Wall (Pink Floyd)\"", "  Album {a3} \"Help!\"", "EndAlbums NoMore"));
+        Assert.Equal("87", client.Last("ALPHA_VAL_INIT"));
     }
 
     [Fact]
@@ -200,6 +204,8 @@ public class PelriRelTests
         Assert.Equal(new[] { "JumpToNowPlayingItem q2" }, Sent(client, "TITLE_SELECT[2]"));
         Assert.Equal(new[] { "SavePlaylist \"Party Mix\"" }, Sent(client, "SAVEPLAYLIST", "COMMAND$ KB Party Mix"));
         Assert.Equal("ClearNowPLaying", Sent(client, "CLEARQUEUE").First());
+        client.Type(Server("StateChanged Main MetaData1=Abbey Road", "BeginNowPlaying Total=0 Start=1", "EndNowPlaying NoMore"));
+        Assert.Equal("", client.Last("METADATA1$"));
     }
 
     [Fact]
@@ -222,6 +228,9 @@ public class PelriRelTests
         client.Type(Server("MovieProperty \"Name=Alien\"", "MovieProperty \"Minutes=117\""));
         Assert.Equal("Alien", client.Last("MEDIAINFO1$"));
         Assert.Equal("117 Minutes", client.Last("MEDIAINFO4$"));
+        var synopsis = string.Concat(Enumerable.Repeat("word ", 140));
+        client.Type(Server("MovieProperty \"Synopsis=" + synopsis + "\""));
+        Assert.Equal(synopsis[..600], string.Concat(client.All("MEDIAINFO7$").Select(s => s.Replace("\u00FE\u0002", ""))));
     }
 
     [Fact]
@@ -248,6 +257,18 @@ public class PelriRelTests
         Assert.Equal("Enter a new name", client.Last("MESSAGETEXT$"));
         Assert.Equal(new[] { "AckInput g2 OK \"New name\"" }, Sent(client, "COMMAND$ KB New name"));
         Assert.Equal(new[] { "AckButton CONTEXT" }, Sent(client, "ACTIONS"));
+    }
+
+    [Fact]
+    public void P13_AButtonDialogOutlastsTheTimersOfMessagesBeforeIt()
+    {
+        var client = WithAlbums().Type("TITLE_SELECT[1]", Server("BeginTitles Total=1 Start=1",
+            "  Title {t1} \"Come Together\" 00:04:20 \"\" \"The Beatles\" \"\"", "EndTitles NoMore"), "TITLE_ADDTOPLAYLIST[1]");
+        client.Type(Server("StateChanged Main UI=StatusMessage \"Scanning\"", "StateChanged Main UI=MessageBox {g1} \"Delete\" " +
+            "\"Delete this playlist?\" 30 \"Yes\" \"AckButton g1 YES\" False"));
+        Thread.Sleep(5500);
+        Assert.Equal("1", client.Last("DIALOG_ENABLED_FB"));
+        Assert.Equal("1", client.Last("DIALOG_BUTTONS"));
     }
 
     [Fact]
